@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using Syrofen.Domain;
-using Syrofen.Framework.WindowsAppUtilities.Support;
 using Syrofen.Framework.Application;
 
 namespace Syrofen.WaterSafe.Support.Support
